@@ -497,6 +497,7 @@ namespace ZendeTec
             this.panellist.Name = "panellist";
             this.panellist.Size = new System.Drawing.Size(402, 290);
             this.panellist.TabIndex = 21;
+            this.panellist.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Panellist_MouseClick);
             //
             // panel2
             //

@@ -602,7 +602,7 @@ namespace ZendeTec
             {
                 // 111005, 111006 and 111010 each open a dialog offering the matching fix. For
                 // 111006 it is the whitelist dialog with mode 1, and for 111010 mode 2. The
-                // connect button tag is left as set above.
+                // connect button is then reset, so a connect can follow the fix.
                 if (ipData.Code == 111005)
                 {
                     Modal.Config config = new Modal.Config(this, "提示", ipData.Msg, TType.Warn)
@@ -677,6 +677,7 @@ namespace ZendeTec
                     ModalHelper.Warn(this, "提示", ipData.Msg);
                     Exit(); return;
                 }
+                ChangeData(true);
             }
             else
             {

@@ -93,9 +93,9 @@ namespace ZendeTec
                     AntdUI.Popover.open((Control)btnsave, "金额不符合", AntdUI.TAlign.Top);
                     return;
                 }
-                // StopTime is set to now rather than a future time, so reopening the dialog shows
-                // only the balance mode.
-                SettingSet.settingset.StopTime = DateTime.Now;
+                // StopTime is cleared, so reopening the dialog shows only the balance mode and
+                // Connect checks only the balance.
+                SettingSet.settingset.StopTime = DateTime.MinValue;
                 SettingSet.settingset.Price = price;
             }
 
@@ -293,14 +293,14 @@ namespace ZendeTec
         }
         private void radio2_CheckedChanged(object sender, bool value)
         {
-            datePicker.Enabled = true;
-            inputprice.Enabled = false;
+            datePicker.Enabled = !value;
+            inputprice.Enabled = value;
         }
 
         private void radio1_CheckedChanged(object sender, bool value)
         {
-            datePicker.Enabled = false;
-            inputprice.Enabled = true;
+            datePicker.Enabled = value;
+            inputprice.Enabled = !value;
         }
         #endregion
     }

@@ -49,7 +49,7 @@ namespace ZendeTec
             this.btnclose.IconRatio = 1F;            
             this.btnclose.Image = global::ZendeTec.Resource.close;            
             this.btnclose.ImageHover = global::ZendeTec.Resource.closeh;            
-            this.btnclose.ImageHoverAnimation = AntdUI.TAnimateType.None;
+            this.btnclose.ImageHoverAnimation = AntdUI.TAnimationType.None;
             this.btnclose.Location = new System.Drawing.Point(345, 11);
             this.btnclose.Margin = new System.Windows.Forms.Padding(0);
             this.btnclose.Margins = 0;

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ZendeTec.Helper;
 
@@ -39,9 +40,7 @@ namespace ZendeTec.Utility
                 ProcessStartInfo start = new ProcessStartInfo(Path.Combine(Application.StartupPath, "DrareDexUpgrade.exe"));
                 // Null values become empty strings, so the updater always gets three positional
                 // arguments in this order.
-                start.ArgumentList.Add(version ?? "");
-                start.ArgumentList.Add(content ?? "");
-                start.ArgumentList.Add(url ?? "");
+                start.Arguments = Quote(version ?? "") + " " + Quote(content ?? "") + " " + Quote(url ?? "");
                 // Disposing releases only the process handle; the updater keeps running and is not
                 // waited on.
                 using (Process.Start(start))
@@ -51,6 +50,16 @@ namespace ZendeTec.Utility
             catch(Exception ex) {
                 LoggerHelper.Warn("自动更新，原因："+ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Quotes one command-line argument: backslashes before a quote or the end are doubled and
+        /// quotes escaped, so spaces, quotes and line breaks arrive unchanged.
+        /// </summary>
+        private static string Quote(string value)
+        {
+            value = Regex.Replace(value, @"(\\*)""", @"$1$1\""");
+            return "\"" + Regex.Replace(value, @"(\\+)$", "$1$1") + "\"";
         }
     }
 }
