@@ -22,6 +22,14 @@ namespace AntdUI
         /// they were designed under comes out as 1 anyway.
         /// </summary>
         public new AutoScaleMode AutoScaleMode { get => AutoScaleMode.None; set { } }
+
+        private FormWindowState windowState;
+
+        /// <summary>
+        /// The state last set, which a hidden window keeps too. The window has no system frame, so
+        /// only its own code changes the state.
+        /// </summary>
+        public new FormWindowState WindowState { get => windowState; set => base.WindowState = windowState = value; }
     }
 
     /// <summary>
