@@ -77,10 +77,12 @@ def make_certificates(folder):
     """A CA (ca.crt), made once per run folder so that trusting it lasts, and a server certificate
     it signs for the served hosts."""
     now = datetime.datetime.now(datetime.timezone.utc)
-    ca_name = x509.Name([x509.NameAttribute(NameOID.COMMON_NAME, "ZendeTec stand-in CA")])
     if (folder / "ca.key").exists() and (folder / "ca.crt").exists():
         ca_key = serialization.load_pem_private_key((folder / "ca.key").read_bytes(), None)
+        ca_name = x509.load_pem_x509_certificate((folder / "ca.crt").read_bytes()).subject
     else:
+        # a name of its own, so that trusting it replaces no other run folder's CA
+        ca_name = x509.Name([x509.NameAttribute(NameOID.COMMON_NAME, f"ZendeTec stand-in CA {secrets.token_hex(4)}")])
         ca_key = rsa.generate_private_key(public_exponent=65537, key_size=2048)
         ca = (x509.CertificateBuilder().subject_name(ca_name).issuer_name(ca_name).public_key(ca_key.public_key())
               .serial_number(x509.random_serial_number()).not_valid_before(now - datetime.timedelta(days=1))

@@ -59,9 +59,31 @@ namespace AntdUI
             scrollBar.ValueChanged += (s, e) => Invalidate();
         }
 
-        public ColumnCollection Columns { get => columns; set { columns = value; Invalidate(); } }
+        /// <summary>
+        /// Set from any thread: the table takes it on its own.
+        /// </summary>
+        public ColumnCollection Columns
+        {
+            get => columns;
+            set
+            {
+                if (InvokeRequired) Invoke(new Action(() => Columns = value));
+                else { columns = value; Invalidate(); }
+            }
+        }
 
-        public object DataSource { get => dataSource; set { dataSource = value as IList; UpdateScroll(); Invalidate(); } }
+        /// <summary>
+        /// A list of records; set from any thread.
+        /// </summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (InvokeRequired) Invoke(new Action(() => DataSource = value));
+                else { dataSource = value as IList; UpdateScroll(); Invalidate(); }
+            }
+        }
 
         public int SelectedIndex { get; set; }
 
