@@ -73,6 +73,8 @@ namespace ZendeTec.Tests
         [Fact]
         public void StartOpensLoginOffersTheUpgradeLogsErrorsAndOpensMainOnLogin()
         {
+            // Windows Forms is set up here first: set up in two domains at once, its GTK start crashes
+            Ui.Do(() => { });
             string folder = AppDomain.CurrentDomain.BaseDirectory;
             AppDomain domain = AppDomain.CreateDomain("ZendeTec", null, new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = Path.Combine(folder, "ZendeTec.exe.config") });
             Thread program = new Thread(() => domain.ExecuteAssembly(Path.Combine(folder, "ZendeTec.exe"))) { IsBackground = true };
