@@ -165,8 +165,8 @@ namespace ZendeTec.Tests
         /// </summary>
         public static string SmsCode(string phone)
         {
-            string code = null;
-            Ui.Wait(() => (code = File.ReadAllLines(Path.Combine(Root, "stubs", ".run", "sms.txt")).Where(l => l.Contains(" " + phone + " ")).Select(l => l.Split(' ').Last()).LastOrDefault()) != null, "sms to " + phone);
+            string code = null, sms = Path.Combine(Root, "stubs", ".run", "sms.txt");
+            Ui.Wait(() => File.Exists(sms) && (code = File.ReadAllLines(sms).Where(l => l.Contains(" " + phone + " ")).Select(l => l.Split(' ').Last()).LastOrDefault()) != null, "sms to " + phone);
             return code;
         }
 
