@@ -463,7 +463,8 @@ class HttpsServer(http.server.ThreadingHTTPServer):
         self.state = state
         context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
         context.load_cert_chain(folder / "server.crt", folder / "server.key")
-        self.socket = context.wrap_socket(self.socket, server_side=True)
+        # the handshake runs in each request's thread, so that one slow client holds up no other
+        self.socket = context.wrap_socket(self.socket, server_side=True, do_handshake_on_connect=False)
 
 
 def main():

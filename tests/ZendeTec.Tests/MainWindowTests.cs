@@ -146,7 +146,7 @@ namespace ZendeTec.Tests
             Ui.Until(() => Ui.Field<AntdUI.Button>(main, "btnconnect").Tag as string == "断开", "connected");
             Ui.Until(() => Text(main, "lblip").StartsWith("127.0.0.") && Text(main, "lblip") != "127.0.0.1", "the proxy's address");
             string first = Text(main, "lblip");
-            Assert.Equal("广东省深圳市 电信", Text(main, "lblarea"));
+            Ui.Until(() => Text(main, "lblarea") == "广东省深圳市 电信", "the proxy's region");
             Assert.Equal(1, Proxy("ProxyEnable"));
             Assert.StartsWith(first + ":", (string)Proxy("ProxyServer"));
             Ui.Until(() => Text(main, "lblsecond") != "00", "the clock");
