@@ -8,7 +8,8 @@ using Xunit;
 using ZendeTec.Helper;
 using ZendeTec.Model;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+// no xunit thread limit, so no synchronization context of its own for the blocking waits on async calls
+[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = -1)]
 
 namespace ZendeTec.Tests
 {
