@@ -314,7 +314,7 @@ class State:
         item = next((t for t in package["ip_time_list"] if t["ip_time"] == body.get("ip_time")), None)
         if not item:
             raise Error(111009, "时长参数错误")
-        if account["phone"] in self.options.unverified:
+        if any(account["phone"].startswith(p) for p in self.options.unverified):
             raise Error(111005, "账户未实名认证，请先完成实名认证")
         if package["type"] == 3 and caller not in account["flow_white"]:
             raise Error(111010, f"当前IP({caller})未加入无限量套餐白名单")
@@ -475,7 +475,7 @@ def main():
     parser.add_argument("--update-notes", default="修复已知问题\n提升连接速度")
     parser.add_argument("--update-url", default=f"https://{API_HOST}/download/setup.exe")
     parser.add_argument("--pool", type=int, default=50, help="how many loopback addresses 127.0.0.2.. are handed out")
-    parser.add_argument("--unverified", nargs="*", default=[], help="phones whose accounts lack real-name verification")
+    parser.add_argument("--unverified", nargs="*", default=[], help="phones (or their beginnings) whose accounts lack real-name verification")
     parser.add_argument("--balance", type=float, default=10.0, help="纯净IP套餐 balance of a new account, in 元")
     parser.add_argument("--remain", type=int, default=20, help="按时套餐 proxies left on a new account")
     parser.add_argument("--flow", type=float, default=2.0, help="无限量套餐 flow of a new account, in GB")

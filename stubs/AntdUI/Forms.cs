@@ -1,4 +1,6 @@
 // Stand-in for the AntdUI control library (see Enums.cs): its window classes.
+using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace AntdUI
@@ -30,6 +32,26 @@ namespace AntdUI
         /// only its own code changes the state.
         /// </summary>
         public new FormWindowState WindowState { get => windowState; set => base.WindowState = windowState = value; }
+
+        /// <summary>
+        /// Runs the method on the window's thread. Asked before the window has its handle (under
+        /// Mono a reply may come back while the window is still being shown), it runs once the
+        /// handle is there.
+        /// </summary>
+        public new IAsyncResult BeginInvoke(Delegate method)
+        {
+            if (IsHandleCreated) return base.BeginInvoke(method);
+            int done = 0;
+            EventHandler run = null;
+            run = (s, e) =>
+            {
+                HandleCreated -= run;
+                if (Interlocked.Exchange(ref done, 1) == 0) base.BeginInvoke(method);
+            };
+            HandleCreated += run;
+            if (IsHandleCreated) run(this, EventArgs.Empty);
+            return null;
+        }
     }
 
     /// <summary>

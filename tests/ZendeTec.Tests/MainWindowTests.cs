@@ -216,7 +216,7 @@ namespace ZendeTec.Tests
             Ui.Do(() => white.Close());
             Ui.Until(() => Ui.Field<AntdUI.Button>(main, "btnconnect").Tag as string == "连接", "ready again");
 
-            Session.LogIn("13900000005");
+            Session.LogIn("1390000" + new Random().Next(1000, 9999));
             Ui.Click(main, "btnconnect");
             Ui.Answer("账户未实名认证，请先完成实名认证", "去认证");
             Ui.Until(() => Ui.Field<AntdUI.Button>(main, "btnconnect").Tag as string == "连接", "ready again");

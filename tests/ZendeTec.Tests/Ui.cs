@@ -21,21 +21,31 @@ namespace ZendeTec.Tests
     {
         private static readonly Control marshal = StartThread();
 
+
         private static Control StartThread()
         {
             Control control = null;
+            Exception failure = null;
             ManualResetEventSlim ready = new ManualResetEventSlim();
             Thread thread = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                control = new Control();
-                control.CreateControl();
+                try
+                {
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    control = new Control();
+                    control.CreateControl();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
                 ready.Set();
-                Application.Run();
+                if (failure == null) Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.Wait();
+            if (failure != null) throw new InvalidOperationException("the UI thread did not start", failure);
             return control;
         }
 
