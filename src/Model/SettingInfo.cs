@@ -18,7 +18,7 @@ namespace ZendeTec.Model
     public class SettingSet
     {
         public static SettingSet settingset = new SettingSet();
-        public DateTime StopTime { get; set; } = DateTime.MinValue;
+        public DateTime StopTime { get; set; }
         public int Price { get; set; }
     }
 }

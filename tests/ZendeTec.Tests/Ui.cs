@@ -8,8 +8,7 @@ using Xunit;
 using ZendeTec.Helper;
 using ZendeTec.Model;
 
-// no xunit thread limit, so no synchronization context of its own for the blocking waits on async calls
-[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = -1)]
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ZendeTec.Tests
 {
