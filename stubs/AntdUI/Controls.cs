@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace AntdUI
@@ -53,6 +54,23 @@ namespace AntdUI
     public class Label : System.Windows.Forms.Label
     {
         public TAutoSize AutoSizeMode { get => AutoSize ? TAutoSize.Auto : TAutoSize.None; set => AutoSize = value != TAutoSize.None; }
+
+        private volatile string pending;
+        private int posted;
+
+        // Main sets balances and addresses from worker threads. Such a set goes to the UI thread by one
+        // post at a time, which applies the latest text, so the UI's own posts after it see that text.
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (!InvokeRequired) { base.Text = value; return; }
+                pending = value;
+                if (Interlocked.Exchange(ref posted, 1) == 0)
+                    BeginInvoke(new Action(() => { Interlocked.Exchange(ref posted, 0); base.Text = pending; }));
+            }
+        }
     }
 
     public class Input : TextBox
