@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace AntdUI
@@ -55,20 +54,14 @@ namespace AntdUI
     {
         public TAutoSize AutoSizeMode { get => AutoSize ? TAutoSize.Auto : TAutoSize.None; set => AutoSize = value != TAutoSize.None; }
 
-        private volatile string pending;
-        private int posted;
-
-        // Main sets balances and addresses from worker threads. Such a set goes to the UI thread by one
-        // post at a time, which applies the latest text, so the UI's own posts after it see that text.
+        // Main sets balances and addresses from worker threads: such a set runs on the UI thread.
         public override string Text
         {
             get => base.Text;
             set
             {
-                if (!InvokeRequired) { base.Text = value; return; }
-                pending = value;
-                if (Interlocked.Exchange(ref posted, 1) == 0)
-                    BeginInvoke(new Action(() => { Interlocked.Exchange(ref posted, 0); base.Text = pending; }));
+                if (InvokeRequired) Invoke(new Action(() => Text = value));
+                else base.Text = value;
             }
         }
     }
