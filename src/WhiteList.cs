@@ -102,28 +102,31 @@ namespace ZendeTec
             }
             Task.Run(new Func<Task>(async () => {
                 var result = await NodeHelper.AddWhiteList(ip, whiteType);
-                if (result == null)
-                {
-                    ModalHelper.Warn(this, "提示", "网络异常出错，请联系客服");
-                }
-                else if (result.Code == 200000)
-                {
-                    ModalHelper.Warn(this, "提示", "添加成功");
-                    if (result.Data != null)
+                // The list and the table are updated through the form's message loop.
+                BeginInvoke(new Action(() => {
+                    if (result == null)
                     {
-                        bool check = false;
-                        ips = new List<TableIps>();
-                        foreach (var v in result.Data)
-                        {
-                            ips.Add(new TableIps(check, v));
-                        }
-                        TableIpsBind(ips);
+                        ModalHelper.Warn(this, "提示", "网络异常出错，请联系客服");
                     }
-                }
-                else
-                {
-                    ModalHelper.Warn(this, "提示", result.Msg);
-                }
+                    else if (result.Code == 200000)
+                    {
+                        ModalHelper.Warn(this, "提示", "添加成功");
+                        if (result.Data != null)
+                        {
+                            bool check = false;
+                            ips = new List<TableIps>();
+                            foreach (var v in result.Data)
+                            {
+                                ips.Add(new TableIps(check, v));
+                            }
+                            TableIpsBind(ips);
+                        }
+                    }
+                    else
+                    {
+                        ModalHelper.Warn(this, "提示", result.Msg);
+                    }
+                }));
             }));
         }
         private void btnadd_Click(object sender, EventArgs e)
@@ -198,28 +201,30 @@ namespace ZendeTec
             }
             Task.Run(new Func<Task>(async () => {
                 var result = await NodeHelper.DeleteWhiteList(ip.Remove(ip.LastIndexOf(',')), whiteType);
-                if (result == null)
-                {
-                    ModalHelper.Warn(this, "提示", "网络异常出错，请联系客服");
-                }
-                else if (result.Code == 200000)
-                {
-                    ModalHelper.Warn(this, "提示", "删除成功");
-                    if (result.Data != null)
+                BeginInvoke(new Action(() => {
+                    if (result == null)
                     {
-                        bool check = false;
-                        ips = new List<TableIps>();
-                        foreach (var v in result.Data)
-                        {
-                            ips.Add(new TableIps(check, v));
-                        }
-                        TableIpsBind(ips);
+                        ModalHelper.Warn(this, "提示", "网络异常出错，请联系客服");
                     }
-                }
-                else
-                {
-                    ModalHelper.Warn(this, "提示", result.Msg);
-                }
+                    else if (result.Code == 200000)
+                    {
+                        ModalHelper.Warn(this, "提示", "删除成功");
+                        if (result.Data != null)
+                        {
+                            bool check = false;
+                            ips = new List<TableIps>();
+                            foreach (var v in result.Data)
+                            {
+                                ips.Add(new TableIps(check, v));
+                            }
+                            TableIpsBind(ips);
+                        }
+                    }
+                    else
+                    {
+                        ModalHelper.Warn(this, "提示", result.Msg);
+                    }
+                }));
             }));
         }
     }

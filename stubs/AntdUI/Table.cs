@@ -59,30 +59,19 @@ namespace AntdUI
             scrollBar.ValueChanged += (s, e) => Invalidate();
         }
 
-        /// <summary>
-        /// Set from any thread: the table takes it on its own.
-        /// </summary>
         public ColumnCollection Columns
         {
             get => columns;
-            set
-            {
-                if (InvokeRequired) Invoke(new Action(() => Columns = value));
-                else { columns = value; Invalidate(); }
-            }
+            set { columns = value; Invalidate(); }
         }
 
         /// <summary>
-        /// A list of records; set from any thread.
+        /// A list of records.
         /// </summary>
         public object DataSource
         {
             get => dataSource;
-            set
-            {
-                if (InvokeRequired) Invoke(new Action(() => DataSource = value));
-                else { dataSource = value as IList; UpdateScroll(); Invalidate(); }
-            }
+            set { dataSource = value as IList; UpdateScroll(); Invalidate(); }
         }
 
         public int SelectedIndex { get; set; }

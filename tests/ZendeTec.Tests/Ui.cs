@@ -30,6 +30,8 @@ namespace ZendeTec.Tests
             {
                 try
                 {
+                    // a control touched from another thread throws, as under a debugger
+                    Control.CheckForIllegalCrossThreadCalls = true;
                     SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     control = new Control();
                     control.CreateControl();
