@@ -700,6 +700,7 @@ namespace ZendeTec
         /// <summary>
         /// Retries only while auto-switch is on, waiting 3 seconds between attempts. On the fifth
         /// consecutive failure it asks whether to keep going and resets the count either way.
+        /// Without auto-switch the connect button is reset.
         /// </summary>
         private async void ReConnect()
         {
@@ -732,6 +733,10 @@ namespace ZendeTec
                     return;
                 }
                 Connect();
+            }
+            else
+            {
+                ChangeData(true);
             }
         }
 

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -220,6 +223,20 @@ namespace ZendeTec.Tests
             Ui.Click(main, "btnconnect");
             Ui.Answer("账户未实名认证，请先完成实名认证", "去认证");
             Ui.Until(() => Ui.Field<AntdUI.Button>(main, "btnconnect").Tag as string == "连接", "ready again");
+
+            // without auto-switch, a request that fails on the network
+            Ui.Do(() => Ui.Field<AntdUI.Radio>(main, "radio4").Checked = true);
+            FieldInfo client = typeof(HttpHelper).GetField("_client", BindingFlags.NonPublic | BindingFlags.Static);
+            client.SetValue(null, new HttpClient(new HttpClientHandler { Proxy = new WebProxy("http://127.0.0.1:1") }));
+            try
+            {
+                Ui.Click(main, "btnconnect");
+                Ui.Until(() => Ui.Field<AntdUI.Button>(main, "btnconnect").Tag as string == "连接", "ready after the failure");
+            }
+            finally
+            {
+                client.SetValue(null, null);
+            }
             Ui.Close(main);
         }
 
