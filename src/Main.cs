@@ -124,7 +124,7 @@ namespace ZendeTec
 
             Task.Run(() => { RefreshData(); });
 
-            Task.Run(() => { ShowUserInfo(); });
+            ShowUserInfo();
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace ZendeTec
                     // closes normally.
                     if (btnconnect.Tag != "连接")
                     {
-                        Exit();
+                        this.Invoke(() => Exit());
                     }
                     await Logout();
                     Application.RemoveMessageFilter(this);
@@ -773,23 +773,27 @@ namespace ZendeTec
                 this.btnconnect.BackgroundImage = Resource.connectbtc;
                 this.avatarconnect.BackgroundImage = Resource.connect;
                 // The public IP is looked up through the new proxy off the UI thread. The labels
-                // then show the proxy's exit address instead of the local one.
+                // then show the proxy's exit address instead of the local one, unless the proxy
+                // has been disconnected meanwhile.
                 Task.Run(async () =>
                 {
                     NodeInfo.NodeAreaModel nodeModel = await NodeHelper.GetPublicIP(ipProxy);
-                    if (nodeModel != null)
+                    this.BeginInvoke(() =>
                     {
-                        if (string.IsNullOrEmpty(nodeModel.ip))
+                        if (nodeModel != null && btnconnect.Tag == "断开")
                         {
-                            lblip.Text = "获取ip失败";
-                            lblarea.Text = "";
+                            if (string.IsNullOrEmpty(nodeModel.ip))
+                            {
+                                lblip.Text = "获取ip失败";
+                                lblarea.Text = "";
+                            }
+                            else
+                            {
+                                lblip.Text = nodeModel.ip;
+                                lblarea.Text = nodeModel.area;
+                            }
                         }
-                        else
-                        {
-                            lblip.Text = nodeModel.ip;
-                            lblarea.Text = nodeModel.area;
-                        }
-                    }
+                    });
                 });
             }
         }
