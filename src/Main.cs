@@ -31,6 +31,9 @@ namespace ZendeTec
         private string ipProxy = "";
 
         private bool Stop = false,Start=true;
+        // Each CountdownTime and ReckonTime takes the next number; a loop whose number is no
+        // longer the latest ends, so a reconnect within a second does not keep the old one.
+        private int countdowns = 0, reckons = 0;
 
         private Point mouseLocation;
 
@@ -805,10 +808,11 @@ namespace ZendeTec
         private async void ReckonTime()
         {
             Stop = false;
+            int reckon = ++reckons;
             DateTime dateTime = DateTime.Now;
             while (true)
             {
-                if (Stop)
+                if (Stop || reckon != reckons)
                 {
                     break;
                 }
@@ -828,9 +832,10 @@ namespace ZendeTec
         private async void CountdownTime(int time)
         {
             Start = true;
+            int countdown = ++countdowns;
             while (time > 0)
             {
-                if (!Start)
+                if (!Start || countdown != countdowns)
                 {
                     break;
                 }
@@ -838,9 +843,10 @@ namespace ZendeTec
                 time--;
             }
 
-            // Start false means Exit already ran from somewhere else. In that case the expiry must
-            // not disconnect or reconnect again.
-            if (!Start)
+            // Start false means Exit already ran from somewhere else, and a newer number means a
+            // newer connect runs its own countdown. In either case the expiry must not disconnect
+            // or reconnect again.
+            if (!Start || countdown != countdowns)
             {
                 return;
             }
