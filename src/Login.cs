@@ -290,7 +290,7 @@ public partial class Login : AntdUI.BorderlessForm
             while (true)
             {
                 Random random = new Random((int)DateTime.Now.Ticks);
-                var index = random.Next(0, ProxyDataarr.Count - 1);
+                var index = random.Next(0, ProxyDataarr.Count);
                 var ip = ProxyDataarr[index].IPProxy;
 
                 ProxyHelper proxyHelper = new ProxyHelper();

@@ -23,6 +23,8 @@ namespace ZendeTec.Helper
         /// </summary>
         private static HttpClient _client;
 
+        private static readonly object _clientLock = new object();
+
         private string BaseUrl = "api.vendor.example";
 
         public HttpHelper(string baseUrl = "")
@@ -35,16 +37,19 @@ namespace ZendeTec.Helper
         {
             get
             {
-                // The check and the creation are not locked, so two threads arriving together can
-                // each create a client and one of them is kept.
-                if (_client == null)
+                // The check and the creation are locked, so two threads arriving together get the
+                // same client.
+                lock (_clientLock)
                 {
-                    _client = new HttpClient();
-                    // Ten seconds per request. HttpClient allows this to be set only before its
-                    // first request, which is why it is set right after construction.
-                    _client.Timeout = TimeSpan.FromMilliseconds(10000);
+                    if (_client == null)
+                    {
+                        _client = new HttpClient();
+                        // Ten seconds per request. HttpClient allows this to be set only before its
+                        // first request, which is why it is set right after construction.
+                        _client.Timeout = TimeSpan.FromMilliseconds(10000);
+                    }
+                    return _client;
                 }
-                return _client;
             }
         }
         /// <summary>
