@@ -54,7 +54,7 @@ namespace AntdUI
     {
         public TAutoSize AutoSizeMode { get => AutoSize ? TAutoSize.Auto : TAutoSize.None; set => AutoSize = value != TAutoSize.None; }
 
-        // Main sets balances and addresses from worker threads: such a set runs on the UI thread.
+        // A set from a worker thread runs on the UI thread.
         public override string Text
         {
             get => base.Text;
