@@ -20,7 +20,6 @@ namespace ZendeTec.Tests
     {
         private static readonly Control marshal = StartThread();
 
-
         private static Control StartThread()
         {
             Control control = null;
