@@ -61,7 +61,7 @@ namespace ZendeTec
             {
                 if (string.IsNullOrEmpty(datePicker.Text))
                 {
-                    AntdUI.Popover.open((Control)btnsave, "时间不能为空", AntdUI.TAlign.Top);
+                    AntdUI.Popover.open(btnsave, "时间不能为空", AntdUI.TAlign.Top);
                     return;
                 }
                 DateTime time = DateTime.Now;
@@ -69,7 +69,7 @@ namespace ZendeTec
                 DateTime.TryParse(datePicker.Text, out time);
                 if (time < DateTime.Now)
                 {
-                    AntdUI.Popover.open((Control)btnsave, "时间不符合", AntdUI.TAlign.Top);
+                    AntdUI.Popover.open(btnsave, "时间不符合", AntdUI.TAlign.Top);
                     return;
                 }
                 SettingSet.settingset.StopTime = time;
@@ -80,7 +80,7 @@ namespace ZendeTec
                 if (string.IsNullOrEmpty(inputprice.Text))
                 {
                     this.inputprice.Focus();
-                    AntdUI.Popover.open((Control)btnsave, "金额不能为空", AntdUI.TAlign.Top);
+                    AntdUI.Popover.open(btnsave, "金额不能为空", AntdUI.TAlign.Top);
                     return;
                 }
                 int price = 0;
@@ -90,7 +90,7 @@ namespace ZendeTec
                 if (price <= 0)
                 {
                     this.inputprice.Focus();
-                    AntdUI.Popover.open((Control)btnsave, "金额不符合", AntdUI.TAlign.Top);
+                    AntdUI.Popover.open(btnsave, "金额不符合", AntdUI.TAlign.Top);
                     return;
                 }
                 // StopTime is cleared, so reopening the dialog shows only the balance mode and
@@ -102,10 +102,8 @@ namespace ZendeTec
 
 
 
-            var message = "保存成功";
-
             // The dialog stays open after saving.
-            ModalHelper.Warn(this, "提示", message);
+            ModalHelper.Warn(this, "提示", "保存成功");
         }
 
         #region 初始化窗体
