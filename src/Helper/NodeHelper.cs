@@ -68,9 +68,9 @@ namespace ZendeTec.Helper
                 {
                     //提取
                     var pattern = @"(?s)来自：(?<value>.*?)</p>";
-                    var matc = System.Text.RegularExpressions.Regex.Match(result, pattern);
+                    var match = Regex.Match(result, pattern);
                     //输出
-                    nodeArea.area = matc.Groups["value"].Value.Trim();
+                    nodeArea.area = match.Groups["value"].Value.Trim();
                     if (string.IsNullOrEmpty(nodeArea.area))
                     {
                         nodeArea.area = GetArea(nodeArea.ip);
