@@ -37,7 +37,7 @@ public partial class Login : AntdUI.BorderlessForm
     private void Init()
     {
         UserLoginInfo.userLoginInfo.mac = MachineInfo.GetMac();
-        UserLoginInfo.userLoginInfo.model = Environment.MachineName.ToString();
+        UserLoginInfo.userLoginInfo.model = Environment.MachineName;
         UserLoginInfo.userLoginInfo.version = ProductVersion;
 
         HttpRequest.httpRequest.product = "yz";
