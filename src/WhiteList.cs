@@ -56,12 +56,11 @@ namespace ZendeTec
                 {
                     if (result.Data != null)
                     {
-                        bool check = false;
                         // The list is replaced, not merged, and every row starts unchecked.
                         ips = new List<TableIps>();
                         foreach(var v in result.Data)
                         {
-                            ips.Add(new TableIps(check,v));
+                            ips.Add(new TableIps(false,v));
                         }
                         TableIpsBind(ips);
                     }
@@ -71,12 +70,11 @@ namespace ZendeTec
 
         private void TableIpsBind(List<TableIps> tableIps)
         {
-            var textIp = "ip";
             // Columns are rebuilt on each bind. Column 0 is the checkbox bound to check and column
             // 1 shows ip.
             tableips.Columns = new ColumnCollection
                                        { new ColumnCheck("check") { Width = "28" },
-                                     new Column("ip", textIp) { Align = ColumnAlign.Left, Width = "90%" }, };
+                                     new Column("ip", "ip") { Align = ColumnAlign.Left, Width = "90%" }, };
             tableips.DataSource = tableIps;
             tableips.Invalidate();
         }
@@ -113,11 +111,10 @@ namespace ZendeTec
                         ModalHelper.Warn(this, "提示", "添加成功");
                         if (result.Data != null)
                         {
-                            bool check = false;
                             ips = new List<TableIps>();
                             foreach (var v in result.Data)
                             {
-                                ips.Add(new TableIps(check, v));
+                                ips.Add(new TableIps(false, v));
                             }
                             TableIpsBind(ips);
                         }
@@ -211,11 +208,10 @@ namespace ZendeTec
                         ModalHelper.Warn(this, "提示", "删除成功");
                         if (result.Data != null)
                         {
-                            bool check = false;
                             ips = new List<TableIps>();
                             foreach (var v in result.Data)
                             {
-                                ips.Add(new TableIps(check, v));
+                                ips.Add(new TableIps(false, v));
                             }
                             TableIpsBind(ips);
                         }
