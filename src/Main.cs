@@ -70,21 +70,19 @@ namespace ZendeTec
                     //判断点击窗体范围是否在菜单范围内，不在则关闭菜单
                     Rectangle rectangle = new Rectangle(panelsetting.Location, panelsetting.Size);
                     Rectangle rectbtn = new Rectangle(btnsetting.Location, btnsetting.Size);
-                    Point endpoint = new Point(pp.X, pp.Y);
-                    if (!rectangle.Contains(endpoint) && !rectbtn.Contains(endpoint))
+                    if (!rectangle.Contains(pp) && !rectbtn.Contains(pp))
                     {
                         panelsetting.Visible = false;
                     }
                     rectangle = new Rectangle(panelarea.Location, panelarea.Size);
                     rectbtn = new Rectangle(dropdownarea.Location, dropdownarea.Size);
-                    endpoint = new Point(pp.X, pp.Y);
-                    if (!rectangle.Contains(endpoint))
+                    if (!rectangle.Contains(pp))
                     {
                         // dropdownarea sits inside panellist, so panellist's Y offset is
                         // subtracted to compare the point in panellist's coordinates. Clicking the
                         // dropdown itself therefore does not trigger the close here; its own Click
                         // handler toggles the panel.
-                        if (!rectbtn.Contains(endpoint.X, endpoint.Y - panellist.Location.Y))
+                        if (!rectbtn.Contains(pp.X, pp.Y - panellist.Location.Y))
                         {
                             if (panelarea.Visible)
                             {
@@ -194,10 +192,10 @@ namespace ZendeTec
                         this.BeginInvoke(() =>
                         {
                             int xe = this.lblpackage.Width + 10;
-                            // Right-aligns the pair against x = 402, the width of paneluser, with
+                            // Right-aligns the pair against the width of paneluser, 402, with
                             // a 10 px gap. For example, lblpackage width 50 gives xe 60 and x 342;
                             // with lblpackage2 width 100, it starts at 242.
-                            int x = 402 - xe;
+                            int x = this.paneluser.Width - xe;
                             int xl = x - this.lblpackage2.Width;
                             this.lblpackage2.Location = new Point(xl, this.lblpackage.Location.Y);
                             this.lblpackage.Location = new Point(x, this.lblpackage.Location.Y);
@@ -294,11 +292,10 @@ namespace ZendeTec
 
         private void TableprovinceBind(List<TableProvince> tableProvinces, int provinceindex)
         {
-            string title = "省份";
             tableprovince.Columns = new ColumnCollection()
             {
                 new AntdUI.ColumnCheck("check"){ Width="20" },
-                new AntdUI.Column("province", title) { Align = ColumnAlign.Left },
+                new AntdUI.Column("province", "省份") { Align = ColumnAlign.Left },
             };
             this.tableprovince.DataSource = tableProvinces;
             if (tableProvinces.Count > 0)
@@ -385,11 +382,10 @@ namespace ZendeTec
 
         private void TablecityBind(List<TableCity> tableCitys, int cityindex)
         {
-            string title = "城市";
             tablecity.Columns = new ColumnCollection()
             {
                 new AntdUI.ColumnCheck("check"){ Width="20" },
-                new AntdUI.Column("city", title) { Align = ColumnAlign.Left },
+                new AntdUI.Column("city", "城市") { Align = ColumnAlign.Left },
             };
             this.tablecity.DataSource = tableCitys;
             if (tableCitys.Count > 0)
@@ -466,8 +462,7 @@ namespace ZendeTec
                 this.WindowState = FormWindowState.Normal;
                 this.ShowInTaskbar = true;
             }
-            string str = "确认退出优质IP客户端？";
-            if (ModalHelper.Info(this, "优质IP提示", str) == DialogResult.OK)
+            if (ModalHelper.Info(this, "优质IP提示", "确认退出优质IP客户端？") == DialogResult.OK)
             {
                 Task.Run(async () =>
                 {
@@ -969,7 +964,7 @@ namespace ZendeTec
                 }
                 // Fills the switch interval with the lease length in seconds, so 30 minutes gives
                 // 1800. input allows at most 4 digits, so the limit is 9999.
-                input.Text = (time * 60).ToString() ?? "";
+                input.Text = (time * 60).ToString();
             }
         }
 
